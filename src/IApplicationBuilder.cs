@@ -3,7 +3,7 @@ using Ace.Configuration.Sources;
 using Ace.Logging;
 using Ace.ResourceLoading;
 using Microsoft.Extensions.DependencyInjection;
-using FuncToReturnTask = System.Func<Microsoft.Extensions.DependencyInjection.IServiceProvider, System.Threading.Tasks.Task>;
+using FuncToReturnTask = System.Func<System.IServiceProvider, System.Threading.Tasks.Task>;
 using Microsoft.Extensions.DependencyInjection.Extensions;
 using Ace.Builder;
 using System;

@@ -1,0 +1,9 @@
+namespace Ace.Configuration.Sources
+{
+    /// <summary>
+    /// A configuration source for application settings
+    /// </summary>
+    public interface IAppSettingsSource : IConfigurationSource
+    {
+    }
+}
